@@ -5,49 +5,51 @@ namespace SmartCon.Tests
 {
     public class CommandStrategyTests
     {
+        private readonly CommandStrategy _strategy = new CommandStrategy();
+        private readonly RecordingProcessor _run = new RecordingProcessor();
+        private readonly RecordingProcessor _stop = new RecordingProcessor();
+
+        public CommandStrategyTests()
+        {
+            _strategy.RegisterCommand("run", _run);
+            _strategy.RegisterCommand("stop", _stop);
+        }
+
+        private void Process(params string[] args)
+        {
+            _strategy.Process(args, Recorder.Description(), Recorder.Handlers(new List<string>()));
+        }
+
         [Fact]
         public void HandsTheArgumentsAfterTheCommandToItsProcessor()
         {
-            var run = new RecordingProcessor();
-            var strategy = new CommandStrategy();
-            strategy.RegisterCommand("run", run);
-            strategy.Process(new[] { "run", "x", "y" }, Recorder.Description(), Recorder.Handlers(new List<string>()));
-            Assert.Equal(new[] { new[] { "x", "y" } }, run.Calls);
+            Process("run", "x", "y");
+            Assert.Equal(new[] { new[] { "x", "y" } }, _run.Calls);
         }
 
         [Fact]
         public void SkipsToTheFirstRegisteredCommandAndRunsOnlyIt()
         {
-            var run = new RecordingProcessor();
-            var stop = new RecordingProcessor();
-            var strategy = new CommandStrategy();
-            strategy.RegisterCommand("run", run);
-            strategy.RegisterCommand("stop", stop);
-            strategy.Process(new[] { "junk", "run", "stop", "z" }, Recorder.Description(), Recorder.Handlers(new List<string>()));
-            Assert.Equal(new[] { new[] { "stop", "z" } }, run.Calls);
-            Assert.Empty(stop.Calls);
+            Process("junk", "run", "stop", "z");
+            Assert.Equal(new[] { new[] { "stop", "z" } }, _run.Calls);
+            Assert.Empty(_stop.Calls);
         }
 
         [Fact]
         public void NoRegisteredNameCallsNothing()
         {
-            var run = new RecordingProcessor();
-            var strategy = new CommandStrategy();
-            strategy.RegisterCommand("run", run);
-            strategy.Process(new[] { "walk", "x" }, Recorder.Description(), Recorder.Handlers(new List<string>()));
-            Assert.Empty(run.Calls);
+            Process("walk", "x");
+            Assert.Empty(_run.Calls);
+            Assert.Empty(_stop.Calls);
         }
 
         [Fact]
         public void RegisteringANameAgainReplacesItsProcessor()
         {
-            var first = new RecordingProcessor();
             var second = new RecordingProcessor();
-            var strategy = new CommandStrategy();
-            strategy.RegisterCommand("run", first);
-            strategy.RegisterCommand("run", second);
-            strategy.Process(new[] { "run" }, Recorder.Description(), Recorder.Handlers(new List<string>()));
-            Assert.Empty(first.Calls);
+            _strategy.RegisterCommand("run", second);
+            Process("run");
+            Assert.Empty(_run.Calls);
             Assert.Single(second.Calls);
         }
     }

@@ -17,7 +17,7 @@ namespace SmartCon
                 string key = splitted.Count() > 0 ? splitted[0] : string.Empty;
                 string value = splitted.Count() > 1 ? splitted[1] : string.Empty;
                 // The prefix is optional; "a=1" and "--a=1" reach the same handler.
-                if (key.StartsWith(desc.KeyPrefix.ToString()))
+                if (key.StartsWith(desc.KeyPrefix))
                 {
                     key = key.Substring(desc.KeyPrefix.Length);
                 }
